@@ -1,0 +1,9 @@
+using TalreDex.Models;
+
+namespace TalreDex.Repositories
+{
+    public interface IDeviceRepository
+    {
+        List<DeviceModel> GetConnectedDevices();
+    }
+}
