@@ -1,0 +1,9 @@
+using TalreDex.Models;
+
+namespace TalreDex.Repositories
+{
+    public interface IConfigurationExecutionRepository
+    {
+        Task RunEsptoolExe(IProgress<Result> progress, string value, CancellationToken token);
+    }
+}
