@@ -720,7 +720,7 @@ namespace TalreDex
 
         private void SelectAllLogAction(object? sender, EventArgs eventArgs)
         {
-            logRichTextBox.SelectAll();
+            logRichTextBox.Select(0, logRichTextBox.TextLength);
         }
 
         private void CopyLogAction(object? sender, EventArgs eventArgs)
