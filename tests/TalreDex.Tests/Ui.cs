@@ -65,15 +65,18 @@ namespace TalreDex.Tests
                     timer.Dispose();
                 }
                 var buttons = dialog.Controls.OfType<Button>().ToList();
+                Button button;
                 if (Path.IsPathRooted(answer))
                 {
                     dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = answer;
-                    buttons.Single(button => button.Text == "Open" || button.Text == "Save").PerformClick();
+                    button = buttons.Single(candidate => candidate.Text == "Open" || candidate.Text == "Save");
                 }
                 else
                 {
-                    buttons.Single(button => button.Text == answer).PerformClick();
+                    button = buttons.Single(candidate => candidate.Text == answer);
                 }
+                // Clicked after this tick, so that a dialog the click opens gets a tick of its own.
+                dialog.BeginInvoke((Action)button.PerformClick);
             };
             timer.Start();
         }
