@@ -528,6 +528,7 @@ namespace TalreDex
             }
             else
             {
+                flashDeviceButton.Enabled = false;
                 _common.FlashStepDone = false;
             }
 

@@ -72,6 +72,8 @@ namespace TalreDex.Tests
                 Assert.All(image.Skip(0xb000).Take(16384), value => Assert.Equal(0xFF, value));
                 Assert.All(image.Skip(0xbfc000), value => Assert.Equal(0xFF, value));
                 Assert.Equal("doneColored.png", Ui.Find<Button>(form, "factoryResetButton").ImageKey);
+                // No firmware is loaded, so the buttons given back after the batch leave Flash off.
+                Assert.False(Ui.Find<Button>(form, "flashDeviceButton").Enabled);
             }
         }
 
