@@ -265,6 +265,9 @@ namespace TalreDex
             {
                 messageLabel.Text = "Something went wrong.\nFor more information, see the log screen.";
                 AppendText("Flash - Error", ex.Message.ToString(), true);
+                _runningTasks = false;
+                EnableStepButtons(true);
+                CheckProgress();
             }
             finally
             {
@@ -290,6 +293,9 @@ namespace TalreDex
             {
                 messageLabel.Text = "Something went wrong.\nFor more information, see the log screen.";
                 AppendText("Factory Reset - Error", ex.Message.ToString(), true);
+                _runningTasks = false;
+                EnableStepButtons(true);
+                CheckProgress();
             }
             finally
             {
@@ -798,8 +804,8 @@ namespace TalreDex
                 }
 
                 AppendText(type + " - Started", $"Number of selected devices: {_common.SelectedDevices.Count}");
-                // The step buttons stay disabled until OnEspToolActionCompleted runs, so a second
-                // batch cannot start while this one is running.
+                // The step buttons stay disabled until OnEspToolActionCompleted runs, or the click
+                // handler catches an error, so a second batch cannot start while this one runs.
                 EnableStepButtons(false);
                 _runningTasks = true;
 

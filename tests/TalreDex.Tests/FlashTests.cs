@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using TalreDex.Models;
 using TalreDex.Repositories;
 using Xunit;
 
@@ -74,6 +75,29 @@ namespace TalreDex.Tests
                 Assert.Equal("doneColored.png", Ui.Find<Button>(form, "factoryResetButton").ImageKey);
                 // No firmware is loaded, so the buttons given back after the batch leave Flash off.
                 Assert.False(Ui.Find<Button>(form, "flashDeviceButton").Enabled);
+            }
+        }
+
+        private class ThrowingRunner : IConfigurationExecutionRepository
+        {
+            public Task RunEsptoolExe(IProgress<Result> progress, string value, CancellationToken token) => throw new IOException("The port is busy.");
+        }
+
+        [Fact]
+        public void ARunThatThrowsGivesTheStepButtonsBack()
+        {
+            var devices = new DeviceRepository();
+            using (var form = new MainForm(devices, new FileSystemRepository(), new ThrowingRunner(), new ValidationRepository(devices), new Common.Common()))
+            {
+                form.Show();
+                Ui.TickFirstDevice(form);
+
+                Ui.Answer("Yes");
+                Ui.Find<Button>(form, "factoryResetButton").PerformClick();
+                Ui.PumpUntil(() => Ui.Log(form).Contains("The port is busy."));
+
+                Assert.True(Ui.Find<Button>(form, "selectDeviceButton").Enabled);
+                Assert.True(Ui.Find<Button>(form, "factoryResetButton").Enabled);
             }
         }
 
