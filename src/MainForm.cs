@@ -597,9 +597,9 @@ namespace TalreDex
         }
 
         /// <summary>
-        /// Called from Progress&lt;Result&gt; callbacks that are created inside the dataflow block,
-        /// so this can run off the UI thread. The control updates below therefore go through
-        /// Invoke.
+        /// Called through Invoke from Progress&lt;Result&gt; callbacks that are created inside the
+        /// dataflow block and run on the thread pool, so the result lists are only changed on the
+        /// UI thread, one device at a time.
         /// </summary>
         private void ReportProgress(string? actionName, DeviceModel device, Result result)
         {
@@ -868,7 +868,7 @@ namespace TalreDex
                 var reported = new TaskCompletionSource<bool>();
                 IProgress<Result> progress = new Progress<Result>(result =>
                 {
-                    ReportProgress(type ?? "", device, result);
+                    Invoke((Action)(() => ReportProgress(type ?? "", device, result)));
                     reported.SetResult(true);
                 });
 
