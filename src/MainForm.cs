@@ -534,6 +534,7 @@ namespace TalreDex
             }
             else
             {
+                configurationButton.ImageKey = "step2Colored.png";
                 flashDeviceButton.Enabled = false;
                 _common.FlashStepDone = false;
             }
@@ -547,10 +548,18 @@ namespace TalreDex
                     flashDeviceDoneLabel.BackColor = ColorTranslator.FromHtml("#26b4b5");
                 }
             }
+            else
+            {
+                flashDeviceButton.ImageKey = "step3Colored.png";
+            }
 
             if (_common.FactoryResetStepDone)
             {
                 factoryResetButton.ImageKey = "doneColored.png";
+            }
+            else
+            {
+                factoryResetButton.ImageKey = "step4Colored.png";
             }
         }
 
