@@ -16,6 +16,7 @@ namespace TalreDex
         private CancellationTokenSource _tokenSource;
         private bool _runningTasks;
         private BoxIndicatorControl _boxIndicatorControl;
+        private ContextMenuStrip? _logContextMenuStrip;
 
         public MainForm(IDeviceRepository deviceRepository, IFileSystemRepository fileSystemRepository,
             IConfigurationExecutionRepository configurationExecutionRepository,
@@ -453,9 +454,12 @@ namespace TalreDex
         {
             if (e.Button == MouseButtons.Right)
             {
-                // The menu is rebuilt on every right-click. "Select All" is only offered when part
-                // of the text is unselected, and "Copy" only when there is a selection.
+                // The menu is rebuilt on every right-click, and the one before it disposed. "Select
+                // All" is only offered when part of the text is unselected, and "Copy" only when
+                // there is a selection.
                 var m = new ContextMenuStrip() { ShowImageMargin = false };
+                _logContextMenuStrip?.Dispose();
+                _logContextMenuStrip = m;
 
                 if (logRichTextBox.TextLength != 0 && logRichTextBox.SelectedText.Length != logRichTextBox.TextLength)
                 {
