@@ -105,11 +105,11 @@ namespace TalreDex
                 {
                     // FileDrop data is an array of full paths. The cast fails for other formats,
                     // and the catch below reports that failure as a generic error.
-                    var manifestPaths = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+                    var files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
 
-                    if (manifestPaths != null && manifestPaths.Length > 0)
+                    if (files != null && files.Length > 0)
                     {
-                        UploadAndExtractConfigurationFile(manifestPaths);
+                        UploadAndExtractConfigurationFile(files);
                         // Any new archive clears the flash-done flag, so the flash step has to be
                         // run again with the new firmware.
                         _common.FlashStepDone = false;
@@ -170,25 +170,25 @@ namespace TalreDex
         /// </summary>
         private void ConnectedDevicesCheckedListBox_ItemCheck(object? sender, ItemCheckEventArgs e)
         {
-            List<DeviceModel> checkDeviceRule = new List<DeviceModel>();
+            List<DeviceModel> checkedDevices = new List<DeviceModel>();
             // SelectedDevices is replaced rather than mutated, so a reference held by a batch that
             // has already started keeps its own list.
             _common.SelectedDevices = new();
-            foreach (DeviceModel p in connectedDevicesCheckedListBox.CheckedItems)
+            foreach (DeviceModel device in connectedDevicesCheckedListBox.CheckedItems)
             {
-                checkDeviceRule.Add(p);
+                checkedDevices.Add(device);
             }
             if (e.NewValue == CheckState.Checked)
             {
-                checkDeviceRule.Add((DeviceModel)connectedDevicesCheckedListBox.Items[e.Index]);
+                checkedDevices.Add((DeviceModel)connectedDevicesCheckedListBox.Items[e.Index]);
             }
             else
             {
-                checkDeviceRule.Remove((DeviceModel)connectedDevicesCheckedListBox.Items[e.Index]);
+                checkedDevices.Remove((DeviceModel)connectedDevicesCheckedListBox.Items[e.Index]);
             }
-            foreach (DeviceModel p in checkDeviceRule)
+            foreach (DeviceModel device in checkedDevices)
             {
-                _common.SelectedDevices.Add(p);
+                _common.SelectedDevices.Add(device);
             }
             // The select step counts as done as long as at least one device is checked. Clearing
             // the last check also clears the later steps through CheckProgress.
@@ -457,25 +457,25 @@ namespace TalreDex
                 // The menu is rebuilt on every right-click, and the one before it disposed. "Select
                 // All" is only offered when part of the text is unselected, and "Copy" only when
                 // there is a selection.
-                var m = new ContextMenuStrip() { ShowImageMargin = false };
+                var contextMenu = new ContextMenuStrip() { ShowImageMargin = false };
                 _logContextMenuStrip?.Dispose();
-                _logContextMenuStrip = m;
+                _logContextMenuStrip = contextMenu;
 
                 if (logRichTextBox.TextLength != 0 && logRichTextBox.SelectedText.Length != logRichTextBox.TextLength)
                 {
                     var selectAllMenuItem = new ToolStripMenuItem("Select All");
                     selectAllMenuItem.Click += SelectAllLogAction;
-                    m.Items.Add(selectAllMenuItem);
+                    contextMenu.Items.Add(selectAllMenuItem);
                 }
 
                 if (!String.IsNullOrEmpty(logRichTextBox.SelectedText))
                 {
                     var copyItem = new ToolStripMenuItem("Copy");
                     copyItem.Click += CopyLogAction;
-                    m.Items.Add(copyItem);
+                    contextMenu.Items.Add(copyItem);
                 }
 
-                m.Show(logRichTextBox, e.Location);
+                contextMenu.Show(logRichTextBox, e.Location);
             }
         }
         #endregion
@@ -798,7 +798,7 @@ namespace TalreDex
                     }
                 }
 
-                var writeFlashArgsFilename = string.Empty;
+                var writeFlashArguments = string.Empty;
 
                 if (type == "Factory Reset")
                 {
@@ -807,13 +807,13 @@ namespace TalreDex
                     // lists.
                     _fileSystemRepository.CreateFile(_common.ExtractPath, "storage_initial" + ".bin", 1048576);
                     _fileSystemRepository.CreateFile(_common.ExtractPath, "nvs_initial" + ".bin", 16384);
-                    writeFlashArgsFilename = "--flash_mode dio --flash_freq 80m --flash_size 16MB 0xbfc000 storage_initial.bin 0xb000 nvs_initial.bin";
+                    writeFlashArguments = "--flash_mode dio --flash_freq 80m --flash_size 16MB 0xbfc000 storage_initial.bin 0xb000 nvs_initial.bin";
                 }
                 else if (type == "Flash")
                 {
                     // For Flash, the write_flash arguments are built from the flash arguments file
                     // in the extracted archive.
-                    writeFlashArgsFilename = _fileSystemRepository.CreateCommandFromFile(_common.FlashProjectArgsLocation);
+                    writeFlashArguments = _fileSystemRepository.CreateCommandFromFile(_common.FlashProjectArgsLocation);
                 }
 
                 AppendText(type + " - Started", $"Number of selected devices: {_common.SelectedDevices.Count}");
@@ -825,10 +825,10 @@ namespace TalreDex
                 // Along with having just an ActionBlock, you can also
                 // add all items to asynchronously process here as well.
                 var buffer = new BufferBlock<DeviceModel>();
-                var method = EspToolWriteFlashAction(type, writeFlashArgsFilename, _tokenSource.Token);
+                var actionBlock = EspToolWriteFlashAction(type, writeFlashArguments, _tokenSource.Token);
 
                 // Link the buffer to the process block.
-                buffer.LinkTo(method, new DataflowLinkOptions { PropagateCompletion = true });
+                buffer.LinkTo(actionBlock, new DataflowLinkOptions { PropagateCompletion = true });
 
                 foreach (var selectedDevice in _common.SelectedDevices)
                 {
@@ -841,9 +841,9 @@ namespace TalreDex
 
                 // Will complete once it's posted all items
                 // after waiting async.
-                await method.Completion;
+                await actionBlock.Completion;
 
-                // Wait for method to finish and invoke task complete
+                // Wait for the action block to finish and invoke task complete
                 Invoke(OnEspToolActionCompleted(type));
             }
             catch (Exception)
