@@ -877,7 +877,7 @@ namespace TalreDex
             {
                 // The device ID is used as the serial port name. The fixed chip, baud rate and
                 // reset options are followed by the mode-specific write_flash arguments.
-                string value = "--port " + device.DeviceID + " --chip esp32s3 --baud 115200 --before default_reset --after hard_reset --no-stub write_flash" + " " + writeFlashArguments;
+                string arguments = "--port " + device.DeviceID + " --chip esp32s3 --baud 115200 --before default_reset --after hard_reset --no-stub write_flash" + " " + writeFlashArguments;
                 var reported = new TaskCompletionSource<bool>();
                 IProgress<Result> progress = new Progress<Result>(result =>
                 {
@@ -886,7 +886,7 @@ namespace TalreDex
                 });
 
                 // The token is passed on so that cancelling on form close can stop each run.
-                await _configurationExecutionRepository.RunEsptoolExe(progress: progress, value: value, token: token);
+                await _configurationExecutionRepository.RunEsptoolExe(progress: progress, arguments: arguments, token: token);
                 // Progress runs its callback later on the thread pool: the device is done once it has
                 // reported, so the summary counts every device.
                 await reported.Task;

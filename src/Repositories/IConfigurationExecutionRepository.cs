@@ -4,6 +4,6 @@ namespace TalreDex.Repositories
 {
     public interface IConfigurationExecutionRepository
     {
-        Task RunEsptoolExe(IProgress<Result> progress, string value, CancellationToken token);
+        Task RunEsptoolExe(IProgress<Result> progress, string arguments, CancellationToken token);
     }
 }

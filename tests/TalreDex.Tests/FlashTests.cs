@@ -80,7 +80,7 @@ namespace TalreDex.Tests
 
         private class ThrowingRunner : IConfigurationExecutionRepository
         {
-            public Task RunEsptoolExe(IProgress<Result> progress, string value, CancellationToken token) => throw new IOException("The port is busy.");
+            public Task RunEsptoolExe(IProgress<Result> progress, string arguments, CancellationToken token) => throw new IOException("The port is busy.");
         }
 
         [Fact]
