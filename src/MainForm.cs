@@ -265,7 +265,7 @@ namespace TalreDex
             catch (Exception ex)
             {
                 messageLabel.Text = "Something went wrong.\nFor more information, see the log screen.";
-                AppendText("Flash - Error", ex.Message.ToString(), true);
+                AppendText("Flash - Error", ex.Message, true);
                 _runningTasks = false;
                 EnableStepButtons(true);
                 CheckProgress();
@@ -293,7 +293,7 @@ namespace TalreDex
             catch (Exception ex)
             {
                 messageLabel.Text = "Something went wrong.\nFor more information, see the log screen.";
-                AppendText("Factory Reset - Error", ex.Message.ToString(), true);
+                AppendText("Factory Reset - Error", ex.Message, true);
                 _runningTasks = false;
                 EnableStepButtons(true);
                 CheckProgress();
@@ -614,7 +614,7 @@ namespace TalreDex
         /// dataflow block and run on the thread pool, so the result lists are only changed on the
         /// UI thread, one device at a time.
         /// </summary>
-        private void ReportProgress(string? actionName, DeviceModel device, Result result)
+        private void ReportProgress(string actionName, DeviceModel device, Result result)
         {
             AppendText(actionName + " (" + device.DeviceID + ") - Finished with message:", result.Message ?? "", !result.Success);
 
@@ -654,7 +654,7 @@ namespace TalreDex
                 {
                     // Positions the spinner just to the right of the message label: 6 px past its
                     // width, and aligned 3 px above its bottom edge.
-                    _boxIndicatorControl.Location = new Point(messageLabel.Width + 6, messageLabel.Height - (_boxIndicatorControl.Height) - 3);
+                    _boxIndicatorControl.Location = new Point(messageLabel.Width + 6, messageLabel.Height - _boxIndicatorControl.Height - 3);
                 }
             }));
         }
@@ -679,7 +679,7 @@ namespace TalreDex
                     logRichTextBox.SelectionStart = logRichTextBox.Text.Length;
                     logRichTextBox.SelectionLength = 0;
                     logRichTextBox.SelectionColor = alert ? Color.Red : ColorTranslator.FromHtml("#666666");
-                    string timestamp = (DateTime.Now).ToString();
+                    string timestamp = DateTime.Now.ToString();
                     logRichTextBox.AppendText($"{Environment.NewLine}{timestamp} - {messageHeader}\n{message.Trim()}{Environment.NewLine}");
                     logRichTextBox.Focus();
                 }
@@ -775,9 +775,9 @@ namespace TalreDex
 
                 if (!string.IsNullOrEmpty(validationError))
                 {
-                    string validations = ("Validations: ") + validationError;
+                    string validations = "Validations: " + validationError;
                     messageLabel.Text = "Validation Error.\nFor more information, see the log screen.";
-                    AppendText(type ?? "", validations, true);
+                    AppendText(type, validations, true);
                     return;
                 }
                 else if (MessageBox.Show($"Are you sure you want to perform {type} on {_common.SelectedDevices.Count} devices?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
@@ -790,12 +790,10 @@ namespace TalreDex
                 else
                 {
                     _boxIndicatorControl = new BoxIndicatorControl { Width = 50 };
-                    {
-                        _boxIndicatorControl.Show();
-                        messageContentPanel.Controls.Add(_boxIndicatorControl);
-                        messageLabel.Text = "This will take a while, please wait";
-                        _boxIndicatorControl.Location = new Point(messageLabel.Width + 6, messageLabel.Height - (_boxIndicatorControl.Height) - 3);
-                    }
+                    _boxIndicatorControl.Show();
+                    messageContentPanel.Controls.Add(_boxIndicatorControl);
+                    messageLabel.Text = "This will take a while, please wait";
+                    _boxIndicatorControl.Location = new Point(messageLabel.Width + 6, messageLabel.Height - _boxIndicatorControl.Height - 3);
                 }
 
                 var writeFlashArguments = string.Empty;
@@ -805,8 +803,8 @@ namespace TalreDex
                     // Factory reset writes generated images of 1048576 bytes (1 MiB) and 16384
                     // bytes (16 KiB). The argument string below writes them at the offsets it
                     // lists.
-                    _fileSystemRepository.CreateFile(_common.ExtractPath, "storage_initial" + ".bin", 1048576);
-                    _fileSystemRepository.CreateFile(_common.ExtractPath, "nvs_initial" + ".bin", 16384);
+                    _fileSystemRepository.CreateFile(_common.ExtractPath, "storage_initial.bin", 1048576);
+                    _fileSystemRepository.CreateFile(_common.ExtractPath, "nvs_initial.bin", 16384);
                     writeFlashArguments = "--flash_mode dio --flash_freq 80m --flash_size 16MB 0xbfc000 storage_initial.bin 0xb000 nvs_initial.bin";
                 }
                 else if (type == "Flash")
@@ -877,11 +875,11 @@ namespace TalreDex
             {
                 // The device ID is used as the serial port name. The fixed chip, baud rate and
                 // reset options are followed by the mode-specific write_flash arguments.
-                string arguments = "--port " + device.DeviceID + " --chip esp32s3 --baud 115200 --before default_reset --after hard_reset --no-stub write_flash" + " " + writeFlashArguments;
+                string arguments = "--port " + device.DeviceID + " --chip esp32s3 --baud 115200 --before default_reset --after hard_reset --no-stub write_flash " + writeFlashArguments;
                 var reported = new TaskCompletionSource<bool>();
                 IProgress<Result> progress = new Progress<Result>(result =>
                 {
-                    Invoke((Action)(() => ReportProgress(type ?? "", device, result)));
+                    Invoke((Action)(() => ReportProgress(type, device, result)));
                     reported.SetResult(true);
                 });
 
